@@ -61,8 +61,15 @@ namespace MazeFunctionLibrary
             if (pipeStreamWrite.IsConnected)
             {
                 // Lets the game process read everything already written before the pipe is closed,
-                // so the last command is not lost.
-                pipeStreamWrite.WaitForPipeDrain();
+                // so the last command is not lost. Under Mono the pipe is a Unix socket, which has
+                // no drain call but keeps the written lines readable after Close.
+                try
+                {
+                    pipeStreamWrite.WaitForPipeDrain();
+                }
+                catch (PlatformNotSupportedException)
+                {
+                }
                 pipeStreamWrite.Close();
             }
         }
