@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
+using System.Windows.Forms;
 using RecursiveMazeMain;
 using Xunit;
 
@@ -15,10 +16,14 @@ namespace RecursiveMaze.Tests
         // MazeDoc.Open() shows a file dialog, so the tests call its private Open(string)
         internal static void OpenSample(MazeDoc doc)
         {
+            Assert.True(Open(doc, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sample.rmg")));
+        }
+
+        private static Boolean Open(MazeDoc doc, String file)
+        {
             MethodInfo open = typeof(MazeDoc).GetMethod("Open", BindingFlags.NonPublic | BindingFlags.Instance,
                 null, new[] { typeof(String) }, null);
-            String sample = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sample.rmg");
-            Assert.True((Boolean)open.Invoke(doc, new Object[] { sample }));
+            return (Boolean)open.Invoke(doc, new Object[] { file });
         }
 
         private static List<String> OpenWithLog(MazeDoc doc)
@@ -36,6 +41,19 @@ namespace RecursiveMaze.Tests
             MazeDoc doc = new MazeDoc();
             List<String> log = OpenWithLog(doc);
             Assert.Equal(5, doc.MazeBoard[1, 0]);
+
+            // a short file fails to open and leaves the sample whole for the moves below; a timer
+            // closes the message box
+            String shortFile = Path.GetTempFileName();
+            File.WriteAllText(shortFile, "3\n3\n0 1 1\n");
+            using (Timer timer = new Timer())
+            {
+                timer.Interval = 200;
+                timer.Tick += (sender, e) => Application.OpenForms[0].Close();
+                timer.Start();
+                Assert.False(Open(doc, shortFile));
+            }
+            File.Delete(shortFile);
 
             doc.MoveRight();
             doc.MoveUp();

@@ -52,11 +52,8 @@ namespace MazeFunctionLibrary
         // Disconnect the read and write pipe streams
         public void EndConnections()
         {
-            //Make sure stream pipes are disconnected
-            if (pipeStreamRead.IsConnected)
-            {
-                pipeStreamRead.Close();
-            }
+            //Make sure stream pipes are closed, also when the game process left first
+            pipeStreamRead.Close();
 
             if (pipeStreamWrite.IsConnected)
             {
@@ -70,8 +67,8 @@ namespace MazeFunctionLibrary
                 catch (PlatformNotSupportedException)
                 {
                 }
-                pipeStreamWrite.Close();
             }
+            pipeStreamWrite.Close();
         }
 
         public void MoveSetLocation(int row, int column)
@@ -119,9 +116,9 @@ namespace MazeFunctionLibrary
             SendMessage(outMessage);
             SendMessage(direction.ToString());
             string checkResult = ReadMessage();
-            // A null reply (pipe closed) makes Convert.ToInt32 return 0, while non-numeric text
-            // throws FormatException.
-            return Convert.ToInt32(checkResult);
+            // A null reply (pipe closed) throws ArgumentNullException and non-numeric text
+            // throws FormatException, rather than either passing for an answer.
+            return Int32.Parse(checkResult);
         }
 
         // Query for whether there is a wall in the way if traveling up
@@ -130,7 +127,7 @@ namespace MazeFunctionLibrary
             string outMessage = "checkWallUp";
             SendMessage(outMessage);
             string checkResult = ReadMessage();
-            return Convert.ToInt32(checkResult);
+            return Int32.Parse(checkResult);
         }
 
         // Query for whether there is a wall in the way if traveling down
@@ -139,7 +136,7 @@ namespace MazeFunctionLibrary
             string outMessage = "checkWallDown";
             SendMessage(outMessage);
             string checkResult = ReadMessage();
-            return Convert.ToInt32(checkResult);
+            return Int32.Parse(checkResult);
         }
 
         // Query for whether there is a wall in the way if traveling left
@@ -148,7 +145,7 @@ namespace MazeFunctionLibrary
             string outMessage = "checkWallLeft";
             SendMessage(outMessage);
             string checkResult = ReadMessage();
-            return Convert.ToInt32(checkResult);
+            return Int32.Parse(checkResult);
         }
 
         // Query for whether there is a wall in the way if traveling right
@@ -157,7 +154,7 @@ namespace MazeFunctionLibrary
             string outMessage = "checkWallRight";
             SendMessage(outMessage);
             string checkResult = ReadMessage();
-            return Convert.ToInt32(checkResult);
+            return Int32.Parse(checkResult);
         }
 
         // Query for current row that player is on
@@ -166,7 +163,7 @@ namespace MazeFunctionLibrary
             string outMessage = "curRow";
             SendMessage(outMessage);
             string curRow = ReadMessage();
-            return Convert.ToInt32(curRow);
+            return Int32.Parse(curRow);
         }
 
         // Query for current column that player is on
@@ -175,7 +172,7 @@ namespace MazeFunctionLibrary
             string outMessage = "curCol";
             SendMessage(outMessage);
             string curCol = ReadMessage();
-            return Convert.ToInt32(curCol);
+            return Int32.Parse(curCol);
         }
 
         // Query for whether player has reach end of maze
@@ -184,7 +181,7 @@ namespace MazeFunctionLibrary
             string outMessage = "endCheck";
             SendMessage(outMessage);
             string endCheck = ReadMessage();
-            return Convert.ToInt32(endCheck);
+            return Int32.Parse(endCheck);
         }
 
         // Query for whether the player can travel upwards because of a wall
@@ -193,7 +190,7 @@ namespace MazeFunctionLibrary
             string outMessage = "checkUp";
             SendMessage(outMessage);
             string checkResult = ReadMessage();
-            return Convert.ToInt32(checkResult);
+            return Int32.Parse(checkResult);
         }
 
         // Query for whether the player can travel downwards because of a wall
@@ -202,7 +199,7 @@ namespace MazeFunctionLibrary
             string outMessage = "checkDown";
             SendMessage(outMessage);
             string checkResult = ReadMessage();
-            return Convert.ToInt32(checkResult);
+            return Int32.Parse(checkResult);
         }
 
         // Query for whether the player can travel left because of a wall
@@ -211,7 +208,7 @@ namespace MazeFunctionLibrary
             string outMessage = "checkLeft";
             SendMessage(outMessage);
             string checkResult = ReadMessage();
-            return Convert.ToInt32(checkResult);
+            return Int32.Parse(checkResult);
         }
 
         // Query for whether the player can travel right because of a wall
@@ -220,7 +217,7 @@ namespace MazeFunctionLibrary
             string outMessage = "checkRight";
             SendMessage(outMessage);
             string checkResult = ReadMessage();
-            return Convert.ToInt32(checkResult);
+            return Int32.Parse(checkResult);
         }
 
         // Write a string message as one line to the pipe

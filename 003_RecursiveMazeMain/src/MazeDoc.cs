@@ -132,20 +132,20 @@ namespace RecursiveMazeMain
                     String text = reader.ReadLine();
 
                     // get the first number from the txt file (10)
-                    rows = Convert.ToInt32(text);
+                    Int32 newRows = Convert.ToInt32(text);
 
                     // second number (lines from file are tokenized so only read the first number)
                     text = reader.ReadLine();
-                    // A bad number, a short row or a missing row throws into the catch below. By
-                    // then rows, columns and mazeBoard may already hold the partial read, while
-                    // mazeCreated keeps its old value.
-                    columns = Convert.ToInt32(text);
+                    // A bad number, a short row or a missing row throws into the catch below. The
+                    // file is read into locals first, so the maze open before stays whole.
+                    Int32 newColumns = Convert.ToInt32(text);
 
                     // creatte the board but dont add values to it
-                    mazeBoard = new int[rows, columns];
+                    Int32[,] newBoard = new int[newRows, newColumns];
+                    Int32 startXLoc = curXLoc, startYLoc = curYLoc, endXLoc = finishXLoc, endYLoc = finishYLoc;
 
                     String line;
-                    for (int x = 0; x < rows; x++)
+                    for (int x = 0; x < newRows; x++)
                     {
                         // one row with all the columns (1 or 0) seperated by a space
                         // read in the entire line
@@ -157,30 +157,39 @@ namespace RecursiveMazeMain
 
                         // Any values past the column count on a line are ignored. Two spaces in a
                         // row give an empty piece, which makes the conversion fail.
-                        for (int y = 0; y < columns; y++)
+                        for (int y = 0; y < newColumns; y++)
                         {
                             // set the values to a gameboard
-                            mazeBoard[x, y] = Convert.ToInt32(lineSplit[y]);
+                            newBoard[x, y] = Convert.ToInt32(lineSplit[y]);
                             // see if value for current location number is present (5)
                             if (Convert.ToInt32(lineSplit[y]) == 5)
                             {
                                 // set the current x and y location where play starts from
-                                curXLoc = x;
+                                startXLoc = x;
                                 // If the file has more than one 5, the last one read sets the
                                 // start. A file with no 5 keeps the start from before, which is
                                 // (0,0) on a first load. The same rule applies to the finish with
                                 // 6.
-                                curYLoc = y;
+                                startYLoc = y;
                             }
                             // see if value for finish location number is present (6)
                             if (Convert.ToInt32(lineSplit[y]) == 6)
                             {
                                 // set the finish x and y location (for finished scenario)
-                                finishXLoc = x;
-                                finishYLoc = y;
+                                endXLoc = x;
+                                endYLoc = y;
                             }
                         }
                     }
+
+                    // the whole file was read, so it replaces the maze open before
+                    rows = newRows;
+                    columns = newColumns;
+                    mazeBoard = newBoard;
+                    curXLoc = startXLoc;
+                    curYLoc = startYLoc;
+                    finishXLoc = endXLoc;
+                    finishYLoc = endYLoc;
                 }
             }
             catch (Exception ex)
