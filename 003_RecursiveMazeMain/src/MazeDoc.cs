@@ -173,7 +173,7 @@ namespace RecursiveMazeMain
                                 startYLoc = y;
                             }
                             // see if value for finish location number is present (6)
-                            if (Convert.ToInt32(lineSplit[y]) == 6)
+                            if (Convert.ToInt32(lineSplit[y]) == FINISHCOLOR)
                             {
                                 // set the finish x and y location (for finished scenario)
                                 endXLoc = x;
@@ -646,7 +646,7 @@ namespace RecursiveMazeMain
             }
 
             // check spot in array
-            if (mazeBoard[tempX, tempY] == 0)
+            if (mazeBoard[tempX, tempY] == WALLCOLOR)
             {
                 // wall
                 return 0;
@@ -679,7 +679,7 @@ namespace RecursiveMazeMain
             }
 
             // check spot in array
-            if (mazeBoard[tempX, tempY] == 0)
+            if (mazeBoard[tempX, tempY] == WALLCOLOR)
             {
                 // wall
                 return 0;
@@ -712,7 +712,7 @@ namespace RecursiveMazeMain
             }
 
             // check spot in array
-            if (mazeBoard[tempX, tempY] == 0)
+            if (mazeBoard[tempX, tempY] == WALLCOLOR)
             {
                 // wall
                 return 0;
@@ -745,7 +745,7 @@ namespace RecursiveMazeMain
             }
 
             // check spot in array
-            if (mazeBoard[tempX, tempY] == 0)
+            if (mazeBoard[tempX, tempY] == WALLCOLOR)
             {
                 // wall
                 return 0;
@@ -797,7 +797,7 @@ namespace RecursiveMazeMain
 
                 // Only a cell showing 2 counts as visited. The cell under the marker (4) and cells
                 // hit before (3) count as open.
-                if (mazeBoard[tempX, curYLoc] == 2)
+                if (mazeBoard[tempX, curYLoc] == BEENPATHCOLOR)
                 {
                     return 1;
                 }
@@ -836,7 +836,7 @@ namespace RecursiveMazeMain
                     return -1;
                 }
 
-                if (mazeBoard[tempX, curYLoc] == 2)
+                if (mazeBoard[tempX, curYLoc] == BEENPATHCOLOR)
                 {
                     return 1;
                 }
@@ -875,7 +875,7 @@ namespace RecursiveMazeMain
                     return -1;
                 }
 
-                if (mazeBoard[curXLoc, tempY] == 2)
+                if (mazeBoard[curXLoc, tempY] == BEENPATHCOLOR)
                 {
                     return 1;
                 }
@@ -914,7 +914,7 @@ namespace RecursiveMazeMain
                     return -1;
                 }
 
-                if (mazeBoard[curXLoc, tempY] == 2)
+                if (mazeBoard[curXLoc, tempY] == BEENPATHCOLOR)
                 {
                     return 1;
                 }
@@ -974,7 +974,7 @@ namespace RecursiveMazeMain
             }
 
             // check spot in array
-            if (mazeBoard[tempX, tempY] == 0)
+            if (mazeBoard[tempX, tempY] == WALLCOLOR)
             {
                 // wall
                 return 0;
