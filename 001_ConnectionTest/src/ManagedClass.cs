@@ -27,12 +27,12 @@ namespace ConnectionTest
 
                 Console.WriteLine("[Server] Pipe Connection Established");
 
-                using (var ss = new StreamReader(server))
+                using (var sr = new StreamReader(server))
                 {
                     string temp;
                     // ReadLine returns null once the client closes its end, so the loop ends when
                     // the partner disconnects.
-                    while ((temp = ss.ReadLine()) != null)
+                    while ((temp = sr.ReadLine()) != null)
                     {
                         Console.WriteLine("{0}: {1}", DateTime.Now, temp);
                     }
